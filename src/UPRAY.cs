@@ -8,7 +8,7 @@ public class UPRAY : MonoBehaviour {
 	public GameObject PLAYER;
 	public RaycastHit hit;
 	
-	void  UPLEFT (){
+	public void  UPLEFT (){
 		var fwdLEFT = transform.TransformDirection (Vector3.left);
 		// Side checks only look 2 units out, so walls further away count as no collision.
 		if (Physics.Raycast (transform.position, fwdLEFT, 2))
@@ -16,7 +16,7 @@ public class UPRAY : MonoBehaviour {
 		else
 			PLAYERLEFT.LcollisionU = false;
 	}
-	void  UPRIGHT (){
+	public void  UPRIGHT (){
 		var fwdRIGHT = transform.TransformDirection (Vector3.right);
 		if (Physics.Raycast (transform.position, fwdRIGHT, 2))
 			PLAYERRIGHT.RcollisionU = true;
@@ -24,7 +24,7 @@ public class UPRAY : MonoBehaviour {
 			PLAYERRIGHT.RcollisionU = false;
 		
 	}
-	void  UPUP (){
+	public void  UPUP (){
 		var fwd = transform.TransformDirection (Vector3.up);
 		// When the upward ray hits nothing, distanceUP keeps its previous value.
 		if (Physics.Raycast (transform.position, fwd, out hit)){
