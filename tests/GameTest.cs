@@ -46,7 +46,7 @@ public abstract class GameTest
 	/// <summary>The main camera with the game's touch script, looking along +z from z = -10.</summary>
 	protected static Camera MakeCamera()
 	{
-		Camera camera = Make<Camera>("Camera");
+		Camera camera = Make<Camera>("Camera", typeof(TouchInput));
 		camera.gameObject.tag = "MainCamera";
 		camera.orthographicSize = 10;
 		camera.transform.position = new Vector3(0, 0, -10);

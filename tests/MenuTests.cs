@@ -18,4 +18,20 @@ public class MenuTests : GameTest
 		Assert.Equal("total: 300", Text(total));
 		Assert.Equal(57, EngineHost.scores.Single(s => s.Key == "Score").Value);
 	}
+
+	[Fact]
+	public void MuteSwitchesTheSoundOffAndOnWhenTappedAndATapBesideItDoesNothing()
+	{
+		MakeCamera();
+		Mute mute = Button<Mute>("mute");
+		mute.gameObject.AddComponent<TextMesh>();
+		Frames(1, new Touch { position = new Vector2(600, 100), phase = TouchPhase.Began });
+		Assert.Null(Text(mute));
+		Tap(mute);
+		Assert.Equal("sound:off", Text(mute));
+		Assert.Equal(0, AudioListener.volume);
+		Tap(mute);
+		Assert.Equal("sound:on", Text(mute));
+		Assert.Equal(1, AudioListener.volume);
+	}
 }
