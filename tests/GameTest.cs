@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -6,12 +7,13 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts from a fresh engine and game state, builds the few objects that its job's
-/// scripts use, taps through the game's touch script and steps frames.
+/// Each test starts from a fresh engine and game state, builds the objects that its job's scripts
+/// use (the example's scenes, or a few of its own), taps through the game's touch script and steps
+/// frames.
 /// </summary>
 public abstract class GameTest
 {
-	protected const float Frame = 1 / 60f;
+	protected const float Frame = Scenes.Frame;
 	int buttons;
 
 	protected GameTest()
@@ -23,43 +25,35 @@ public abstract class GameTest
 		PLAYERLEFT.RUSHL = PLAYERLEFT.RUSHIN = PLAYERRIGHT.RUSHR = false;
 		PLAYERLEFT.LcollisionU = PLAYERLEFT.LcollisionD = PLAYERRIGHT.RcollisionU = PLAYERRIGHT.RcollisionD = false;
 		PLAYERUP.distanceUP = 0;
+		Scenes.Register();
 	}
 
-	/// <summary>An object in the scene with T and the other components, as the scene would hold it.</summary>
+	/// <summary>Loads the scene; its objects are built but not yet awake.</summary>
+	protected static void Load(string level)
+	{
+		Application.LoadLevel(level);
+		Frames(1);
+	}
+
 	protected static T Make<T>(string name, params Type[] others) where T : Component
 	{
-		GameObject obj = new GameObject(name);
-		foreach (Type type in others) Add(obj, type);
-		return (T)Add(obj, typeof(T));
-	}
-
-	protected static GameObject Make(string name, params Type[] components)
-	{
-		return Make<Transform>(name, components).gameObject;
-	}
-
-	static Component Add(GameObject obj, Type type)
-	{
-		return obj.GetComponent(type) ?? (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(obj, null);
+		return Scenes.Make<T>(name, null, 0, 0, 0, others);
 	}
 
 	/// <summary>The main camera with the game's touch script, looking along +z from z = -10.</summary>
 	protected static Camera MakeCamera()
 	{
-		Camera camera = Make<Camera>("Camera", typeof(TouchInput));
+		Camera camera = Make<Camera>("camera", typeof(TouchInput));
 		camera.gameObject.tag = "MainCamera";
-		camera.orthographicSize = 10;
 		camera.transform.position = new Vector3(0, 0, -10);
 		return camera;
 	}
 
-	/// <summary>A button in a free spot in front of the camera: a box to touch, a sound and a renderer.</summary>
+	/// <summary>A button in a free spot in front of the camera.</summary>
 	protected T Button<T>(string name) where T : Component
 	{
-		T button = Make<T>(name, typeof(BoxCollider), typeof(AudioSource), typeof(Renderer));
-		button.transform.position = new Vector3(-4 + 2 * (buttons % 5), 8 - 2 * (buttons / 5), -5);
 		buttons++;
-		return button;
+		return Scenes.Button<T>(name, null, -4 + 2 * (buttons % 5), 4 - 2 * (buttons / 5), -5);
 	}
 
 	protected static void Frames(int count, params Touch[] touches)
@@ -72,15 +66,18 @@ public abstract class GameTest
 		Frames((int)Math.Ceiling(seconds / Frame) + 1);
 	}
 
-	/// <summary>A finger down on the object and lifted in the next frame.</summary>
 	protected static void Tap(Component target)
 	{
-		Frames(1, EngineHost.TouchOn(target.gameObject, 0, TouchPhase.Began));
-		Frames(1, EngineHost.TouchOn(target.gameObject, 0, TouchPhase.Ended));
+		Scenes.Tap(target.gameObject);
 	}
 
 	protected static string Text(Component holder)
 	{
 		return holder.gameObject.GetComponent<TextMesh>().text;
+	}
+
+	protected static int Count<T>() where T : Component
+	{
+		return EngineHost.scene.Count(o => o.activeInHierarchy && o.GetComponent<T>() != null);
 	}
 }

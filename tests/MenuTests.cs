@@ -38,24 +38,15 @@ public class MenuTests : GameTest
 	[Fact]
 	public void TheLandingFadesTheLogoSignsInAndMovesOnToTheMenuKeepingTheMusic()
 	{
-		LOGOFADE logo = null;
-		DontDestroyOnLoad music = null;
-		EngineHost.Register("LANDING", () =>
-		{
-			logo = Make<LOGOFADE>("logo", typeof(Renderer));
-			logo.renderer.material = new Material();
-			music = Make<DontDestroyOnLoad>("music", typeof(AudioSource));
-			music.gameObject.tag = "Music";
-			Make<SCREENCHECK>("check");
-		});
-		Application.LoadLevel("LANDING");
+		Load("LANDING");
 		Seconds(0.5f);
-		Assert.InRange(logo.renderer.material.color.a, 0.45f, 0.55f);
+		Assert.InRange(Scenes.Logo.renderer.material.color.a, 0.45f, 0.55f);
 		Assert.True(Social.localUser.authenticated);
 		Assert.Equal("LANDING", Application.loadedLevelName);
 		Seconds(0.6f);
 		Assert.Equal("MENU4''", Application.loadedLevelName);
-		Assert.Same(music.gameObject, GameObject.FindGameObjectWithTag("Music"));
-		Assert.False(music.enabled);
+		Assert.Same(Scenes.Music, GameObject.FindGameObjectWithTag("Music"));
+		Frames(1);
+		Assert.False(Scenes.Music.GetComponent<DontDestroyOnLoad>().enabled);
 	}
 }

@@ -18,7 +18,8 @@ namespace UnityEngine
         /// <summary>The last address given to Application.OpenURL.</summary>
         public static string openedURL;
 
-        internal static readonly List<GameObject> scene = new List<GameObject>();
+        /// <summary>The objects of the scene, in the order they were made.</summary>
+        public static readonly List<GameObject> scene = new List<GameObject>();
         internal static readonly List<GameObject> destroyed = new List<GameObject>();
         internal static readonly List<KeyValuePair<string, Action>> levels = new List<KeyValuePair<string, Action>>();
         internal static string pendingLevel;

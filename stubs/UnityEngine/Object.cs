@@ -40,13 +40,14 @@ namespace UnityEngine
         public string tag = "Untagged";
         public readonly Transform transform;
         internal readonly List<Component> components = new List<Component>();
-        internal bool activeSelf = true;
+        public bool activeSelf { get; private set; }
         internal bool inScene = true;
         internal bool kept;
 
         public GameObject(string name)
         {
             this.name = name;
+            activeSelf = true;
             transform = AddComponent<Transform>();
             EngineHost.scene.Add(this);
         }
