@@ -100,6 +100,8 @@ public Color Green;
         Destroy(MusicStart);
     
     }
+    // The row count outlives a scene load, so each run starts with no row placed.
+    SUPERCOUNTER = 0;
 }
 
 	/// <summary>
@@ -376,6 +378,8 @@ switch(deneme){
 	}
 	// Whole tens of the score, e.g. 57.8 gives 5.
 	SUPERscorecounter = Mathf.FloorToInt(scorecounter)/10; //make an int of floted value
+	// A row comes with every ten units climbed, the first at once.
+	if(SUPERscorecounter >= SUPERCOUNTER) Spawner();
 	if(PLAYERMOVE.dead==true1)
 	{
 	 // Stops the scrolling; the player's own velocity also reads SPEED.
