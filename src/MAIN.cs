@@ -102,6 +102,37 @@ public Color Green;
     }
     // The row count outlives a scene load, so each run starts with no row placed.
     SUPERCOUNTER = 0;
+
+    // The stored theme gives the score button, the background and the rows' block; any other
+    // value keeps the scene's own materials and BB1.
+    int tempID = PlayerPrefs.GetInt("themeID");
+    switch(tempID){
+        case 1:
+            SCOREBTTN.renderer.material = SBAutumn;
+            BGTHEMES.renderer.material = BGAutumn;
+            BB1 = AutumnBlock;
+            break;
+        case 2:
+            SCOREBTTN.renderer.material = SBBeach;
+            BGTHEMES.renderer.material = BGBeach;
+            BB1 = BeachBlock;
+            break;
+        case 3:
+            SCOREBTTN.renderer.material = SBOcean;
+            BGTHEMES.renderer.material = BGOcean;
+            BB1 = OceanBlock;
+            break;
+        case 4:
+            SCOREBTTN.renderer.material = SBClassic;
+            BGTHEMES.renderer.material = BGClassic;
+            BB1 = ClassicBlock;
+            break;
+        case 5:
+            SCOREBTTN.renderer.material = SBVivid;
+            BGTHEMES.renderer.material = BGVivid;
+            BB1 = VividBlock;
+            break;
+    }
 }
 
 	/// <summary>

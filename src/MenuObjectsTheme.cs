@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 /// <summary>
-/// Inspector-only container for menu object theme materials; it has no behaviour of its own.
+/// Gives options3D the stored theme's op material and the object it sits on the gc material.
 /// </summary>
 public class MenuObjectsTheme : MonoBehaviour {
 public int tempID;
@@ -21,6 +21,37 @@ public int tempID;
 	public Material opCLASSICmat;
 	public Material opVIVIDmat;
 	
+	
+	void Start () {
+		// No theme or an unknown value keeps the MAIN materials.
+		tempID = PlayerPrefs.GetInt("themeID");
+		Material op = opMAINmat;
+		Material gc = gcMAINmat;
+		switch(tempID){
+			case 1:
+				op = opAUTUMNmat;
+				gc = gcAUTUMNmat;
+				break;
+			case 2:
+				op = opBEACHmat;
+				gc = gcBEACHmat;
+				break;
+			case 3:
+				op = opOCEANmat;
+				gc = gcOCEANmat;
+				break;
+			case 4:
+				op = opCLASSICmat;
+				gc = gcCLASSICmat;
+				break;
+			case 5:
+				op = opVIVIDmat;
+				gc = gcVIVIDmat;
+				break;
+		}
+		options3D.renderer.material = op;
+		renderer.material = gc;
+	}
 	
 	void Main () {}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -56,6 +57,23 @@ public abstract class GameTest
 		return Scenes.Button<T>(name, null, -4 + 2 * (buttons % 5), 4 - 2 * (buttons / 5), -5);
 	}
 
+	/// <summary>Fills each unset GameObject, Material and AnimationClip field of the script with a
+	/// placeholder named after the field, as the scene would hold one.</summary>
+	protected static T Wire<T>(T script) where T : Component
+	{
+		foreach (FieldInfo field in script.GetType().GetFields())
+		{
+			if (field.GetValue(script) != null) continue;
+			if (field.FieldType == typeof(Material)) field.SetValue(script, new Material { name = field.Name });
+			if (field.FieldType == typeof(AnimationClip)) field.SetValue(script, new AnimationClip { name = field.Name, length = 0.5f });
+			if (field.FieldType != typeof(GameObject)) continue;
+			Animation animation = Scenes.Fill<Animation>(new GameObject(field.Name), typeof(Renderer), typeof(TextMesh), typeof(AudioSource));
+			animation.clip = new AnimationClip { name = field.Name + " clip", length = 0.5f };
+			field.SetValue(script, animation.gameObject);
+		}
+		return script;
+	}
+
 	protected static void Frames(int count, params Touch[] touches)
 	{
 		for (int i = 0; i < count; i++) EngineHost.Step(Frame, touches);
@@ -71,9 +89,14 @@ public abstract class GameTest
 		Scenes.Tap(target.gameObject);
 	}
 
+	protected static string Text(GameObject holder)
+	{
+		return holder.GetComponent<TextMesh>().text;
+	}
+
 	protected static string Text(Component holder)
 	{
-		return holder.gameObject.GetComponent<TextMesh>().text;
+		return Text(holder.gameObject);
 	}
 
 	protected static int Count<T>() where T : Component
