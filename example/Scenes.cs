@@ -163,7 +163,9 @@ public static class Scenes
 	/// <summary>A finger down on the object, lifted in the next frame.</summary>
 	public static void Tap(GameObject target)
 	{
-		EngineHost.Step(Frame, EngineHost.TouchOn(target, 0, TouchPhase.Began));
-		EngineHost.Step(Frame, EngineHost.TouchOn(target, 0, TouchPhase.Ended));
+		Touch touch = EngineHost.TouchOn(target, 0, TouchPhase.Began);
+		EngineHost.Step(Frame, touch);
+		touch.phase = TouchPhase.Ended;
+		EngineHost.Step(Frame, touch);
 	}
 }

@@ -36,6 +36,12 @@ public abstract class GameTest
 		Frames(1);
 	}
 
+	/// <summary>A plain box in the player's plane.</summary>
+	protected static GameObject Box(float x, float y)
+	{
+		return Scenes.Make<BoxCollider>("box", null, x, y, 0).gameObject;
+	}
+
 	protected static T Make<T>(string name, params Type[] others) where T : Component
 	{
 		return Scenes.Make<T>(name, null, 0, 0, 0, others);

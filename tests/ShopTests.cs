@@ -83,4 +83,93 @@ public class ShopTests : GameTest
 		Assert.False(theme.OLB.activeSelf);
 		Assert.True(theme.ALB.activeSelf);
 	}
+
+	[Fact]
+	public void APickedSkinIsStoredAndEveryPickerMarksItWithUnsetOrUnknownMarkingSkin1()
+	{
+		MakeCamera();
+		SkinPicker red = Wire(Button<SkinPicker>("red"));
+		red.ColorNumber = 3;
+		SkinPicker other = Wire(Button<SkinPicker>("other"));
+		Frames(1);
+		Assert.True(other.Selected1.activeSelf);
+		Tap(red);
+		Assert.Equal(3, PlayerPrefs.GetInt("PlayerColor"));
+		Assert.True(other.Selected3.activeSelf);
+		Assert.False(other.Selected1.activeSelf || red.Selected1.activeSelf);
+		PlayerPrefs.SetInt("PlayerColor", 9);
+		Frames(1);
+		Assert.True(red.Selected1.activeSelf);
+		Assert.False(red.Selected3.activeSelf);
+	}
+
+	[Fact]
+	public void TheSkinArrowsMoveTheStripTwoUnitsATapAndWrapAtItsEnds()
+	{
+		MakeCamera();
+		SkinArrows left = Wire(Button<SkinArrows>("left arrow"));
+		left.leftArrow = true;
+		left.rightLimit = -4;
+		SkinArrows right = Button<SkinArrows>("right arrow");
+		right.Obj = left.Obj;
+		right.rightLimit = -4;
+		Tap(right);
+		Tap(right);
+		Assert.Equal(-4, left.Obj.transform.localPosition.x);
+		Tap(right);
+		Assert.Equal(0, left.Obj.transform.localPosition.x);
+		Tap(left);
+		Assert.Equal(-4, left.Obj.transform.localPosition.x);
+		Tap(left);
+		Assert.Equal(-2, left.Obj.transform.localPosition.x);
+	}
+
+	[Fact]
+	public void ASkinLockSellsFor5SlowsAndMakesItTheSkinElseShowsItsLegendFor1_5Seconds()
+	{
+		MakeCamera();
+		UNLOCKskins blueLock = Wire(Button<UNLOCKskins>("blue lock"));
+		blueLock.BlueLock = true;
+		blueLock.ColorNumber = 2;
+		blueLock.legend.SetActive(false);
+		PlayerPrefs.SetInt("slows", 4);
+		Tap(blueLock);
+		Assert.True(blueLock.legend.activeSelf);
+		Seconds(1.5f);
+		Assert.False(blueLock.legend.activeSelf);
+		Assert.Equal(4, PlayerPrefs.GetInt("slows"));
+
+		PlayerPrefs.SetInt("slows", 7);
+		Tap(blueLock);
+		Assert.Equal(2, PlayerPrefs.GetInt("slows"));
+		Assert.Equal(2, PlayerPrefs.GetInt("BlueLock"));
+		Assert.Equal(0, PlayerPrefs.GetInt("RedLock"));
+		Assert.Equal(2, PlayerPrefs.GetInt("PlayerColor"));
+		Assert.False(blueLock.gameObject.activeSelf);
+		MenuButtonsTheme theme = Wire(Make<MenuButtonsTheme>("buttons theme"));
+		Frames(1);
+		Assert.False(theme.BlueLock.activeSelf);
+		Assert.True(theme.RedLock.activeSelf);
+	}
+
+	[Fact]
+	public void AtLevelStartTheStoredSkinGivesThePlayerItsMaterialTrailAndEyesOrangeWhenUnset()
+	{
+		PlayerPrefs.SetInt("PlayerColor", 6);
+		PlayerColor black = Wire(Make<PlayerColor>("player color"));
+		Frames(1);
+		Assert.Equal("MatBlack", black.Player.renderer.material.name);
+		Assert.Equal("MatBlack", black.RushLoad.renderer.material.name);
+		Assert.True(black.TrailBlack.activeSelf);
+		Assert.False(black.TrailOrange.activeSelf || black.TrailAzul.activeSelf || black.TrailGreen.activeSelf);
+		Assert.Equal(Color.white, black.eyes.GetComponent<TextMesh>().color);
+
+		PlayerPrefs.SetInt("PlayerColor", 0);
+		PlayerColor orange = Wire(Make<PlayerColor>("player color"));
+		Frames(1);
+		Assert.Equal("MatNaranja", orange.Player.renderer.material.name);
+		Assert.True(orange.TrailOrange.activeSelf);
+		Assert.False(orange.TrailBlack.activeSelf);
+		Assert.Equal(Color.black, orange.eyes.GetComponent<TextMesh>().color);
+	}
 }

@@ -15,6 +15,7 @@ namespace UnityEngine
         /// <summary>What the game reported to the sign-in and game service.</summary>
         public static readonly List<KeyValuePair<string, double>> scores = new List<KeyValuePair<string, double>>();
         public static readonly List<KeyValuePair<string, double>> progress = new List<KeyValuePair<string, double>>();
+        public static int achievementsShown;
         /// <summary>The last address given to Application.OpenURL.</summary>
         public static string openedURL;
 
@@ -74,7 +75,7 @@ namespace UnityEngine
             progress.Clear();
             PlayerPrefs.values.Clear();
             pendingLevel = openedURL = Application.loadedLevelName = null;
-            Application.loadedLevel = frame = 0;
+            Application.loadedLevel = frame = achievementsShown = 0;
             localUser = new LocalUser();
             Time.time = Time.deltaTime = 0;
             Time.timeScale = AudioListener.volume = 1;

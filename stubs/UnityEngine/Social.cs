@@ -27,9 +27,10 @@ namespace UnityEngine
             if (callback != null) callback(localUser.authenticated);
         }
 
-        /// <summary>No service screen is drawn: the recorded progress is printed.</summary>
+        /// <summary>No service screen is drawn: it is counted, and the recorded progress printed.</summary>
         public static void ShowAchievementsUI()
         {
+            EngineHost.achievementsShown++;
             foreach (KeyValuePair<string, double> achievement in EngineHost.progress)
                 Debug.Log("achievement " + achievement.Key + ": " + achievement.Value);
         }
