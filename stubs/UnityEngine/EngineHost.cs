@@ -15,6 +15,7 @@ namespace UnityEngine
         /// <summary>What the game reported to the sign-in and game service.</summary>
         public static readonly List<KeyValuePair<string, double>> scores = new List<KeyValuePair<string, double>>();
         public static readonly List<KeyValuePair<string, double>> progress = new List<KeyValuePair<string, double>>();
+        /// <summary>How often the game asked for the achievements screen.</summary>
         public static int achievementsShown;
         /// <summary>The last address given to Application.OpenURL.</summary>
         public static string openedURL;
