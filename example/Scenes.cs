@@ -58,6 +58,7 @@ public static class Scenes
 		Close.play = Menu.play;
 		Close.score = Menu.score;
 		Close.moreGames = Menu.moreGames;
+		Close.ACH = Button<Achievements>("achievements", null, 0, -3, 0).gameObject;
 		Close.LEAD = Menu.LEAD;
 		Close.Info = Menu.Info;
 		Close.MiddleLineObj = Make<Animation>("middle line", null, 0, 0, 1).gameObject;

@@ -8,6 +8,7 @@ public GameObject title;
 public GameObject play;
 public GameObject score;
 public GameObject moreGames;
+public GameObject ACH;
 public GameObject LEAD;
 public GameObject Info;
 
@@ -28,6 +29,7 @@ title.SetActive(true);
 play.SetActive(true);
 score.SetActive(true);
 moreGames.SetActive(true);
+ACH.SetActive(true);
 LEAD.SetActive(true);
 Info.SetActive(true);
 

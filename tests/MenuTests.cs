@@ -100,6 +100,13 @@ public class MenuTests : GameTest
 		Assert.Equal(0.75f, large.camera.aspect);
 		Assert.False(small.ACH.activeSelf || large.ACH.activeSelf || small.play.activeSelf || large.play.activeSelf);
 		Assert.True(small.WelcomeSreen.activeSelf && large.WelcomeSreen.activeSelf);
+
+		MakeCamera();
+		WelcomeScreenClose close = Button<WelcomeScreenClose>("welcome close");
+		close.ACH = small.ACH;
+		Tap(Wire(close));
+		Seconds(0.28f);
+		Assert.True(small.ACH.activeSelf);
 	}
 
 	[Fact]
