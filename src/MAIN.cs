@@ -177,7 +177,7 @@ bool yep = true;
     }
 	
 //Verifying A to G random numbers//
- if(a==5||a==6||b==5||b==6||c==5||c==6||d==5||d==6||e==5||e==6||f==5||f==6 )
+ if(a==5||a==6||b==5||b==6||c==5||c==6||d==5||d==6||e==5||e==6||f==5||f==6||g==5||g==6 )
    {
  if(a>=1&&a<=4) Instantiate(BB1,A.transform.position,A.transform.rotation);
  if(b>=1&&b<=4) Instantiate(BB1,B.transform.position,B.transform.rotation);
@@ -205,7 +205,7 @@ bool yep = true;
 	    f=Random.Range(1, 7);
 	    g=Random.Range(1, 7);
 	//same as above//
-	    if(a==5||a==6||b==5||b==6||c==5||c==6||d==5||d==6||e==5||e==6||f==5||f==6 )
+	    if(a==5||a==6||b==5||b==6||c==5||c==6||d==5||d==6||e==5||e==6||f==5||f==6||g==5||g==6 )
 		{
 
 		if(a>=1&&a<=4) Instantiate(BB1,A.transform.position,A.transform.rotation);
@@ -233,7 +233,7 @@ bool yep = true;
 	    f=Random.Range(1, 7);
 	    g=Random.Range(1, 7);
 		
-		if(a==5||a==6||b==5||b==6||c==5||c==6||d==5||d==6||e==5||e==6||f==5||f==6 )
+		if(a==5||a==6||b==5||b==6||c==5||c==6||d==5||d==6||e==5||e==6||f==5||f==6||g==5||g==6 )
 		{
 
 		if(a>=1&&a<=4) Instantiate(BB1,A.transform.position,A.transform.rotation);
