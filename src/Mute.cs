@@ -1,11 +1,17 @@
 using UnityEngine;
 
 /// <summary>
-/// The mute state lives only in this field, so it is lost on reload, while AudioListener.volume is
-/// global to the game.
+/// AudioListener.volume is global to the game, so the field and label take it up again on reload.
 /// </summary>
 public class Mute : MonoBehaviour {
 	public bool mute;
+	
+	void  Start (){
+		if (AudioListener.volume == 0.0f){
+			mute = true;
+			((TextMesh)gameObject.GetComponent(typeof(TextMesh))).text = "sound:off";
+		}
+	}
 	
 	void  OnTouchDown (){
 		if (mute == false){
