@@ -91,7 +91,7 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
-	public void TheOtherScreenSizesSetTheirAspectAndAlsoHideTheAchievementsButton()
+	public void TheOtherScreenSizesSetTheirAspectAndHideTheAchievementsButtonUntilTheWelcomeCloses()
 	{
 		aspect35 small = Wire(Make<aspect35>("camera 3.5", typeof(Camera)));
 		aspectiPad large = Wire(Make<aspectiPad>("camera iPad", typeof(Camera)));
